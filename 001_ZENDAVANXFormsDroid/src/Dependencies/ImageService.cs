@@ -4,6 +4,10 @@ using Java.IO;
 using System;
 using System.Threading.Tasks;
 using Math = Java.Lang.Math;
+using Xamarin.Forms;
+using ZENDAVAN.XForms.Droid.Dependencies;
+
+[assembly: Dependency(typeof(ImageService))]
 
 namespace ZENDAVAN.XForms.Droid.Dependencies
 {
