@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
+using Android.Content;
 using Launcher;
 using SkiaSharp;
 using Xamarin.Forms;
@@ -10,7 +12,7 @@ using ZENDAVAN.XForms.Shared.Dependencies;
 
 namespace ZENDAVAN.Tests
 {
-    /// <summary>ImageService as the started program finds them through DependencyService.</summary>
+    /// <summary>ImageService and Share as the started program finds them through DependencyService.</summary>
     public class DependencyTests
     {
         public DependencyTests()
@@ -78,6 +80,27 @@ namespace ZENDAVAN.Tests
             await DependencyService.Get<IImageService>().ResizeImage(file, 100, 100);
 
             Assert.False(File.Exists(file));
+        }
+
+        [Theory]
+        [InlineData("audit.pdf", "application/pdf")]
+        [InlineData("graph.png", "image/png")]
+        [InlineData("notes.txt", "application/octetstream")]
+        public async Task Show_starts_a_chooser_for_the_content_uri_of_the_file(string name, string contentType)
+        {
+            string file = TempFile(name);
+            File.WriteAllText(file, "report");
+
+            await DependencyService.Get<IShare>().Show("Rapport", "Audit du 12/12", file);
+
+            Intent chooser = Android.App.Application.Context.StartedActivities.Last();
+            Assert.Equal(Intent.ActionChooser, chooser.Action);
+            Assert.Equal("Rapport", chooser.Extras[Intent.ExtraTitle]);
+            var send = (Intent)chooser.Extras[Intent.ExtraIntent];
+            Assert.Equal(Intent.ActionSend, send.Action);
+            Assert.Equal(contentType, send.Type);
+            Assert.Equal(new Uri("content://com.syvalix.zendavan.fileprovider/temp/zendavan-tests/" + name), send.Extras[Intent.ExtraStream]);
+            Assert.Equal("Audit du 12/12", send.Extras[Intent.ExtraSubject]);
         }
     }
 }

@@ -5,6 +5,9 @@ using Java.IO;
 using Android.Support.V4.Content;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using ZENDAVAN.XForms.Droid.Dependencies;
+
+[assembly: Dependency(typeof(Share))]
 
 namespace ZENDAVAN.XForms.Droid.Dependencies
 {
