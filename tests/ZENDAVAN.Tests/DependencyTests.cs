@@ -38,8 +38,6 @@ namespace ZENDAVAN.Tests
             }
         }
 
-        private static SKCodec Read(string path) => SKCodec.Create(path);
-
         [Fact]
         public async Task ResizeImage_shrinks_a_png_keeping_its_aspect_ratio()
         {
@@ -48,7 +46,7 @@ namespace ZENDAVAN.Tests
 
             await DependencyService.Get<IImageService>().ResizeImage(file, 100, 100);
 
-            using (SKCodec codec = Read(file))
+            using (SKCodec codec = SKCodec.Create(file))
             {
                 Assert.Equal(SKEncodedImageFormat.Png, codec.EncodedFormat);
                 Assert.Equal(new SKSizeI(100, 50), codec.Info.Size);
@@ -65,7 +63,7 @@ namespace ZENDAVAN.Tests
             await DependencyService.Get<IImageService>().ResizeImage(file, 100, 100);
 
             Assert.NotEqual(before, File.ReadAllBytes(file));
-            using (SKCodec codec = Read(file))
+            using (SKCodec codec = SKCodec.Create(file))
             {
                 Assert.Equal(SKEncodedImageFormat.Jpeg, codec.EncodedFormat);
                 Assert.Equal(new SKSizeI(60, 40), codec.Info.Size);
