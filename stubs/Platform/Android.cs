@@ -129,6 +129,9 @@ namespace Android.Content
             return this;
         }
 
+        /// <summary>Adds to the flags already set.</summary>
+        public Intent AddFlags(ActivityFlags flags) => SetFlags(Flags | flags);
+
         public static Intent CreateChooser(Intent target, string title) =>
             new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
     }

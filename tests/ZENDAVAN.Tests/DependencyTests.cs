@@ -83,7 +83,7 @@ namespace ZENDAVAN.Tests
         [Theory]
         [InlineData("audit.pdf", "application/pdf")]
         [InlineData("graph.png", "image/png")]
-        [InlineData("notes.txt", "application/octetstream")]
+        [InlineData("notes.txt", "application/octet-stream")]
         public async Task Show_starts_a_chooser_for_the_content_uri_of_the_file(string name, string contentType)
         {
             string file = TempFile(name);

@@ -35,7 +35,7 @@ namespace ZENDAVAN.XForms.Droid.Dependencies
                     contentType = "image/png";
                     break;
                 default:
-                    contentType = "application/octetstream";
+                    contentType = "application/octet-stream";
                     break;
             }
             var intent = new Intent(Intent.ActionSend);
@@ -51,7 +51,7 @@ namespace ZENDAVAN.XForms.Droid.Dependencies
             chooserIntent.SetFlags(ActivityFlags.ClearTop);
             // NewTask is needed because the activity is started from the application context, not
             // an activity.
-            chooserIntent.SetFlags(ActivityFlags.NewTask);
+            chooserIntent.AddFlags(ActivityFlags.NewTask);
 
             _context.StartActivity(chooserIntent);
 
