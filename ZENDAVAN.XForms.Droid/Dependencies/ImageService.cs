@@ -26,15 +26,15 @@ namespace ZENDAVAN.XForms.Droid.Dependencies
                     InPurgeable = true
                 };
 
-                using (Bitmap bitmapSizeOnly = BitmapFactory.DecodeFile(sourceFile, options))
+                using (Bitmap originalBitmap = BitmapFactory.DecodeFile(sourceFile, options))
                 {
                     // DecodeFile gives null when the file is missing or can't be decoded, and then
                     // the file is left untouched.
-                    if (bitmapSizeOnly != null)
+                    if (originalBitmap != null)
                     {
-                        Android.Util.Size size = new Android.Util.Size((int)bitmapSizeOnly.GetBitmapInfo().Width, (int)bitmapSizeOnly.GetBitmapInfo().Height);
+                        Android.Util.Size size = new Android.Util.Size((int)originalBitmap.GetBitmapInfo().Width, (int)originalBitmap.GetBitmapInfo().Height);
                         //Width and height values are set maintaining the aspect ratio of the image
-                        float scale = Math.Min((float)(maxWidth / size.Width), maxHeight / (float)size.Height);
+                        float scale = Math.Min(maxWidth / size.Width, maxHeight / size.Height);
                         int newWidth;
                         int newHeight;
                         // A scale above 0.9 keeps the original size, so small images are only
@@ -50,7 +50,7 @@ namespace ZENDAVAN.XForms.Droid.Dependencies
                             newHeight = size.Height;
                         }
 
-                        using (Bitmap resizedBitmap = Bitmap.CreateScaledBitmap(bitmapSizeOnly, newWidth, newHeight, true))
+                        using (Bitmap resizedBitmap = Bitmap.CreateScaledBitmap(originalBitmap, newWidth, newHeight, true))
                         {
                             // OpenWrite does not truncate, so the old file is deleted first.
                             // Otherwise leftover bytes would remain when the new output is
@@ -69,7 +69,7 @@ namespace ZENDAVAN.XForms.Droid.Dependencies
                             resizedBitmap.Recycle();
                         }
 
-                        bitmapSizeOnly.Recycle();
+                        originalBitmap.Recycle();
                     }
                 }
             });
