@@ -90,10 +90,10 @@ namespace ZENDAVAN.XForms.Droid
                 using (FileStream stream = new FileStream(fileToSave, FileMode.Create))
                 {
                     byte[] buffer = new byte[2048];
-                    int @read = 0;
-                    while ((@read = assetsStream.Read(buffer, 0, buffer.Length)) > 0)
+                    int read = 0;
+                    while ((read = assetsStream.Read(buffer, 0, buffer.Length)) > 0)
                     {
-                        stream.Write(buffer, 0, @read);
+                        stream.Write(buffer, 0, read);
                     }
                 }
             }
