@@ -41,7 +41,7 @@ namespace ZENDAVAN.Pdf
                 }
 
                 // A one-character string holding a dash; it never returns null for these types.
-                return '-'.ToString();
+                return "-";
             }
         }
     }
